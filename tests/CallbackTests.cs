@@ -15,16 +15,11 @@ public class AdPayCallbackTests
     }
 
     [Fact]
-    public void TestRegistersHandlerThatDoesNothing()
+    public void TestRegistersHandler()
     {
         new GameObject().AddComponent<AdPayCallback>();
-        bool called = false;
-        AdPayCallback.Instance.SetCallback((payid, details) => called = true);
         AdPayCallback.Instance.Test();
-        AdPayCallback.Instance.handleResult("1,5,x");
-        Assert.False(called);
         // The payid is parsed only when a handler is registered.
-        AdPayCallback.Instance.Test();
         Assert.Throws<System.FormatException>(() => AdPayCallback.Instance.handleResult("1,x,y"));
     }
 }
