@@ -90,13 +90,13 @@ public class AdPayCallback : MonoBehaviour
 
     public void Test() {
 
-        SetCallback(AAA);
+        SetCallback(IgnorePayResult);
 
     }
 
 
 
-    public void AAA(int s,string s1) {
+    public void IgnorePayResult(int payid,string payStr) {
 
 
 
